@@ -73,13 +73,16 @@ namespace Lanrorio.Grpcv2.StandIn
         public override Task FindOptFile(FindFileRequest request, IServerStreamWriter<FindFileReply> responseStream, ServerCallContext context) =>
             StreamFile(request, responseStream, MsgStatus.Error);
 
-        /// <summary>Streams the file in chunks, or replies once with the missing status when it is not there.</summary>
+        /// <summary>Streams the file in chunks, or replies once with the missing status when it is not there,
+        /// or with ERROR when the project is not there.</summary>
         private async Task StreamFile(FindFileRequest request, IServerStreamWriter<FindFileReply> responseStream, MsgStatus missing)
         {
-            var path = Path.Combine(ProjectFolder(request.UserName, request.ProjectName), request.Filename);
+            var project = ProjectFolder(request.UserName, request.ProjectName);
+            var path = Path.Combine(project, request.Filename);
             if (!File.Exists(path))
             {
-                await responseStream.WriteAsync(new FindFileReply { Status = Reply(missing, request.Filename + " is not there") });
+                var status = Directory.Exists(project) ? missing : MsgStatus.Error;
+                await responseStream.WriteAsync(new FindFileReply { Status = Reply(status, request.Filename + " is not there") });
                 return;
             }
             var bytes = await File.ReadAllBytesAsync(path);

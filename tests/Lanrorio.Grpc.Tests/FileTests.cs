@@ -33,6 +33,11 @@ namespace Lanrorio.Grpc.Tests
         public async Task MissingFileWaitsOrFailsAndWritesNothing()
         {
             var reply = await Client.FindFileAsyn(Local, User, "demo", "absent.dat");
+            Assert.Equal(MsgStatus.Error, reply.Status);
+            Assert.False(File.Exists(Path.Combine(Local, "demo", "mark", "absent.dat")));
+
+            await UploadAsync("demo", "input.dat");
+            reply = await Client.FindFileAsyn(Local, User, "demo", "absent.dat");
             Assert.Equal(MsgStatus.Wait, reply.Status);
             Assert.False(File.Exists(Path.Combine(Local, "demo", "mark", "absent.dat")));
 

@@ -68,7 +68,7 @@ namespace Lanrorio.Grpcv2
                 {
                     var cur = responseStream.Current;
                     backStatus = cur.Status;
-                    if (cur.Status.Status == StatusReply.Types.MsgStatus.Wait)
+                    if (cur.Status.Status == StatusReply.Types.MsgStatus.Wait || cur.Status.Status == StatusReply.Types.MsgStatus.Error)
                     {
                         break;
                     }
