@@ -55,7 +55,6 @@ namespace Lanrorio.Grpcv2
         public static async Task<Pb.StatusReply> FindFileAsyn(this CommonV2.CommonV2Client client, string dir, string user_name, string project_name, string filename, IProgress<double> process = null)
         {
             Directory.CreateDirectory(dir);
-            byte[] sendBytes = new byte[ByteCount_OneSend];
             FindFileRequest request = new FindFileRequest { UserName = user_name, ProjectName = project_name, Filename = filename };
             using (var call = client.FindFile(request))
             {
@@ -111,7 +110,6 @@ namespace Lanrorio.Grpcv2
         public static async Task<Pb.StatusReply> FindOptFileAsyn(this CommonV2.CommonV2Client client, string dir, string user_name, string project_name, string filename, IProgress<double> process = null, CancellationToken token = default)
         {
             Directory.CreateDirectory(dir);
-            byte[] sendBytes = new byte[ByteCount_OneSend];
             FindFileRequest request = new FindFileRequest { UserName = user_name, ProjectName = project_name, Filename = filename };
             using (var call = client.FindOptFile(request, cancellationToken: token))
             {
